@@ -57,8 +57,6 @@ public class FollowTarget : MonoBehaviour {
 			
 		
 			
-			// Convert the angle into a rotation
-			Quaternion currentRotation = Quaternion.Euler (0f, currentRotationAngle, 0f);
 
 		transform.Rotate (new Vector3 (0f, currentRotationAngle, 0f));
 		transform.LookAt (target);

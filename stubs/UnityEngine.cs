@@ -10,10 +10,6 @@ namespace UnityEngine {
 
 	public record struct Vector3 (float x, float y, float z);
 
-	public struct Quaternion {
-		public static Quaternion Euler (float x, float y, float z) => default;
-	}
-
 	public class GameObject {
 		public string tag;
 		public bool activeSelf = true;
