@@ -29,7 +29,7 @@ public class FollowTarget : MonoBehaviour {
 		// the one NextTarget now points to.
 		if (PlayerPrefs.GetInt ("change") == 1) {
 			Debug.Log ("change==1");
-			tempObj.gameObject.tag = "Traffic";
+			tempObj.tag = "Traffic";
 			PlayerPrefs.SetInt ("change",0);
 		}
 

@@ -15,7 +15,6 @@ namespace UnityEngine {
 		public bool activeSelf = true;
 		public Transform transform;
 		public GameObject () => transform = new Transform { gameObject = this };
-		public GameObject gameObject => this;
 		public void SetActive (bool value) => activeSelf = value;
 	}
 
